@@ -260,6 +260,24 @@ namespace DATAQSDKLib
             }
         }
 
+        event _DDataqSdkEvents_NewDataEventHandler _DDataqSdkEvents_Event.NewData
+        {
+            add { this.add_NewData(value); }
+            remove { this.remove_NewData(value); }
+        }
+
+        event _DDataqSdkEvents_OverRunEventHandler _DDataqSdkEvents_Event.OverRun
+        {
+            add { this.add_OverRun(value); }
+            remove { this.remove_OverRun(value); }
+        }
+
+        event _DDataqSdkEvents_ControlErrorEventHandler _DDataqSdkEvents_Event.ControlError
+        {
+            add { this.add_ControlError(value); }
+            remove { this.remove_ControlError(value); }
+        }
+
         public _DDataqSdkEvents_EventProvider(object container)
         {
             // The cast throws InvalidCastException when the object does not implement
@@ -369,6 +387,28 @@ namespace DATAQSDKLib
         public virtual extern object GetDataFrame(short Count);
         [DispId(-552), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
+        public virtual extern event _DDataqSdkEvents_NewDataEventHandler NewData;
+        public virtual extern event _DDataqSdkEvents_OverRunEventHandler OverRun;
+        public virtual extern event _DDataqSdkEvents_ControlErrorEventHandler ControlError;
+    }
+
+    /// <summary>
+    /// The control as callers create it: <c>new DataqSdk()</c> makes a DataqSdkClass.
+    /// </summary>
+    [ComImport, Guid("F88080E3-9B4B-11D3-ABFF-0040055DE809"), CoClass(typeof(DataqSdkClass))]
+    public interface DataqSdk : _DDataqSdk, _DDataqSdkEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The .NET face of the control's events; the runtime sends += and -= to the event provider.
+    /// </summary>
+    [ComEventInterface(typeof(_DDataqSdkEvents), typeof(_DDataqSdkEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DDataqSdkEvents_Event
+    {
+        event _DDataqSdkEvents_NewDataEventHandler NewData;
+        event _DDataqSdkEvents_OverRunEventHandler OverRun;
+        event _DDataqSdkEvents_ControlErrorEventHandler ControlError;
     }
 
     /// <summary>
