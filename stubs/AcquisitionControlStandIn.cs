@@ -44,7 +44,7 @@ namespace DATAQSDKLib.Stubs
 
         public void NewData(short count)
         {
-            foreach (_DDataqSdkEvents sink in new List<_DDataqSdkEvents>(this.sinks.Values))
+            foreach (_DDataqSdkEvents sink in this.sinks.Values)
             {
                 sink.NewData(count);
             }
@@ -52,7 +52,7 @@ namespace DATAQSDKLib.Stubs
 
         public void OverRun()
         {
-            foreach (_DDataqSdkEvents sink in new List<_DDataqSdkEvents>(this.sinks.Values))
+            foreach (_DDataqSdkEvents sink in this.sinks.Values)
             {
                 sink.OverRun();
             }
@@ -60,7 +60,7 @@ namespace DATAQSDKLib.Stubs
 
         public void ControlError(int code)
         {
-            foreach (_DDataqSdkEvents sink in new List<_DDataqSdkEvents>(this.sinks.Values))
+            foreach (_DDataqSdkEvents sink in this.sinks.Values)
             {
                 sink.ControlError(code);
             }
