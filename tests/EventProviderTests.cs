@@ -53,5 +53,17 @@ namespace DATAQSDKLib.Tests
             this.control.NewData(7);
             Assert.Equal(new[] { "second 7" }, this.calls);
         }
+
+        [Fact]
+        public void DisposingTheProviderUnadvisesEverySinkStillAdvised()
+        {
+            _DDataqSdkEvents_Event events = this.Events();
+            events.NewData += count => this.calls.Add("NewData " + count);
+            events.OverRun += () => this.calls.Add("OverRun");
+
+            // The stand-in is no COM object, so ReleaseComObject refuses it once the sinks are unadvised.
+            Assert.Throws<ArgumentException>(() => ((IDisposable)events).Dispose());
+            Assert.Empty(this.control.AdvisedCookies);
+        }
     }
 }
