@@ -95,11 +95,9 @@ namespace DATAQSDKLib
                 // Each subscription gets its own sink helper and its own Advise cookie, even when
                 // other handlers are already attached, so one removal unadvises exactly one sink.
                 helper = new _DDataqSdkEvents_SinkHelper();
-                int pdwCookie = 0;
                 // If Advise throws, the finally still releases the lock and the helper is never
                 // added, so the list and the connection point stay in step.
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_NewDataDelegate = NewDataDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -161,9 +159,7 @@ namespace DATAQSDKLib
                     this.Init();
                 }
                 helper = new _DDataqSdkEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OverRunDelegate = OverRunDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -216,9 +212,7 @@ namespace DATAQSDKLib
                     this.Init();
                 }
                 helper = new _DDataqSdkEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ControlErrorDelegate = ControlErrorDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
